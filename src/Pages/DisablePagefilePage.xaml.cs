@@ -9,7 +9,7 @@ namespace SSDOptimize.Pages
     public partial class DisablePagefilePage : UserControl
     {
         /// <summary>
-        /// Builds the page from its XAML; the Root panel starts empty.
+        /// Builds the page from its XAML: the Root panel shows the page's Description and its Optimize button.
         /// </summary>
         public DisablePagefilePage()
         {
