@@ -24,7 +24,10 @@ namespace SSDOptimize.Biz
         {
             var drives = new List<string>();
 
-            var regValue = (string[])Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\Session Manager\Memory Management").GetValue("PagingFiles");
+            string[] regValue;
+
+            using (var regKey = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\Session Manager\Memory Management"))
+                regValue = (string[])regKey.GetValue("PagingFiles");
 
             foreach (var s in regValue)
             {
@@ -64,16 +67,17 @@ namespace SSDOptimize.Biz
         /// </summary>
         public string GetSearchIndexLocation()
         {
-            var regKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows Search");
-
             string location = null;
 
-            if (regKey != null)
+            using (var regKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows Search"))
             {
-                var regValue = regKey.GetValue("DataDirectory");
+                if (regKey != null)
+                {
+                    var regValue = regKey.GetValue("DataDirectory");
 
-                if (regValue != null)
-                    location = (string) regValue;
+                    if (regValue != null)
+                        location = (string) regValue;
+                }
             }
 
             return location;
