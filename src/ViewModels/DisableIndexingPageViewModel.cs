@@ -17,13 +17,13 @@ namespace SSDOptimize.ViewModels
         {
             m_optimizeCmd = new CommandBase();
             m_optimizeCmd.SetCanExecute(true);
-            m_optimizeCmd.OnExecute += OnOpitmizeExecute;
+            m_optimizeCmd.OnExecute += OnOptimizeExecute;
         }
 
         /// <summary>
         /// The command parameter is expected to be the bound Drive; anything else is ignored.
         /// </summary>
-        private void OnOpitmizeExecute(object sender, object param)
+        private void OnOptimizeExecute(object sender, object param)
         {
             Drive d = param as Drive;
 
